@@ -82,7 +82,7 @@ namespace CameraViewerPro
     protected override void OnCreateMainForm()
     {
       IsSingleInstance = true;
-      MainForm = new CameraViewerPro();
+      MainForm = new ControlViewerForm();
     }
   }
 

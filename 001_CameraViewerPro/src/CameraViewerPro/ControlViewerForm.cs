@@ -1,0 +1,195 @@
+namespace CameraViewerPro
+{
+	using System;
+	using System.Collections;
+	using System.ComponentModel;
+	using System.Drawing;
+	using System.Windows.Forms;
+
+	public class ControlViewerForm : System.Windows.Forms.Form
+	{
+		//Cameras and their clients
+		private ArrayList cameraDetailsCollection = new ArrayList();
+		private ArrayList usbCameraCollection = new ArrayList();
+		private ArrayList webCameraCollection = new ArrayList();
+
+		//Camera views
+		private PictureBox[] viewBox = new PictureBox[36];
+		private int noOfViews;
+		private int selectedView = -1;
+
+		private System.ComponentModel.IContainer components;
+		private System.Windows.Forms.MenuStrip menuStrip;
+		private System.Windows.Forms.ToolStripMenuItem fileMenu;
+		private System.Windows.Forms.ToolStripMenuItem exitMenuItem;
+		private System.Windows.Forms.Panel viewPanel;
+		private System.Windows.Forms.StatusStrip statusStrip;
+		private System.Windows.Forms.ToolStripStatusLabel statusLabel;
+
+		public ControlViewerForm()
+		{
+			InitializeComponent();
+
+			//Create the camera image boxes
+			for(int cameraBox=0; cameraBox<36; cameraBox++)
+			{
+				viewBox[cameraBox] = new PictureBox();
+				viewPanel.Controls.Add(viewBox[cameraBox]);
+				viewBox[cameraBox].BorderStyle = BorderStyle.FixedSingle;
+				viewBox[cameraBox].BackColor = Color.DarkGray;
+				viewBox[cameraBox].SizeMode = PictureBoxSizeMode.StretchImage;
+				viewBox[cameraBox].Visible = false;
+				viewBox[cameraBox].Click += new EventHandler(this.viewBox_Click);
+			}
+			DrawViews();
+		}
+
+		public ArrayList CameraDetailsCollection
+		{
+			get{return cameraDetailsCollection;}
+		}
+		public PictureBox[] ViewBox
+		{
+			get{return viewBox;}
+		}
+		public int NoOfViews
+		{
+			get{return noOfViews;}
+		}
+
+		//Smallest grid of views that holds every camera: 1, 4, 9, 16, 25 or 36
+		public static int ViewCount(int noOfCameras)
+		{
+			int side = 1;
+			while(side * side < noOfCameras && side < 6)
+				side++;
+			return side * side;
+		}
+
+		//Lay the grid of views out in the view panel
+		private void DrawViews()
+		{
+			noOfViews = ViewCount(cameraDetailsCollection.Count);
+			int side = (int)Math.Sqrt(noOfViews);
+			int width = viewPanel.ClientSize.Width / side;
+			int height = viewPanel.ClientSize.Height / side;
+			for(int view=0; view<36; view++)
+			{
+				if(view < noOfViews)
+				{
+					viewBox[view].Location = new Point((view % side) * width, (view / side) * height);
+					viewBox[view].Size = new Size(width, height);
+					viewBox[view].BorderStyle = view == selectedView ? BorderStyle.Fixed3D : BorderStyle.FixedSingle;
+					viewBox[view].Visible = true;
+				}
+				else
+				{
+					viewBox[view].Visible = false;
+					viewBox[view].Image = null;
+				}
+			}
+		}
+
+		//Windows generated code
+		protected override void Dispose(bool disposing)
+		{
+			if(disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+			this.menuStrip = new System.Windows.Forms.MenuStrip();
+			this.fileMenu = new System.Windows.Forms.ToolStripMenuItem();
+			this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.viewPanel = new System.Windows.Forms.Panel();
+			this.statusStrip = new System.Windows.Forms.StatusStrip();
+			this.statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
+			this.menuStrip.SuspendLayout();
+			this.statusStrip.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// menuStrip
+			// 
+			this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.fileMenu});
+			this.menuStrip.Location = new System.Drawing.Point(0, 0);
+			this.menuStrip.Name = "menuStrip";
+			this.menuStrip.Size = new System.Drawing.Size(800, 24);
+			this.menuStrip.TabIndex = 0;
+			// 
+			// fileMenu
+			// 
+			this.fileMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.exitMenuItem});
+			this.fileMenu.Name = "fileMenu";
+			this.fileMenu.Text = "&File";
+			// 
+			// exitMenuItem
+			// 
+			this.exitMenuItem.Name = "exitMenuItem";
+			this.exitMenuItem.Text = "E&xit";
+			this.exitMenuItem.Click += new System.EventHandler(this.exitMenuItem_Click);
+			// 
+			// viewPanel
+			// 
+			this.viewPanel.BackColor = System.Drawing.Color.Black;
+			this.viewPanel.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.viewPanel.Name = "viewPanel";
+			this.viewPanel.TabIndex = 1;
+			this.viewPanel.Resize += new System.EventHandler(this.viewPanel_Resize);
+			// 
+			// statusStrip
+			// 
+			this.statusStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.statusLabel});
+			this.statusStrip.Name = "statusStrip";
+			this.statusStrip.TabIndex = 2;
+			// 
+			// statusLabel
+			// 
+			this.statusLabel.Name = "statusLabel";
+			this.statusLabel.Text = "Ready";
+			// 
+			// ControlViewerForm
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(800, 600);
+			this.Controls.Add(this.viewPanel);
+			this.Controls.Add(this.statusStrip);
+			this.Controls.Add(this.menuStrip);
+			this.MainMenuStrip = this.menuStrip;
+			this.Name = "ControlViewerForm";
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			this.Text = "Camera Viewer Pro";
+			this.menuStrip.ResumeLayout(false);
+			this.menuStrip.PerformLayout();
+			this.statusStrip.ResumeLayout(false);
+			this.statusStrip.PerformLayout();
+			this.ResumeLayout(false);
+			this.PerformLayout();
+		}
+
+		private void exitMenuItem_Click(object sender, System.EventArgs e)
+		{
+			Close();
+		}
+
+		private void viewPanel_Resize(object sender, System.EventArgs e)
+		{
+			if(viewBox[0] != null)
+				DrawViews();
+		}
+
+		//Select the camera view
+		private void viewBox_Click(object sender, System.EventArgs e)
+		{
+			selectedView = Array.IndexOf(viewBox, sender);
+			DrawViews();
+		}
+	}
+}
