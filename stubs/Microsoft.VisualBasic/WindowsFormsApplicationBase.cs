@@ -59,6 +59,8 @@ namespace Microsoft.VisualBasic.ApplicationServices
             }
             try
             {
+                // The splash screen stays up at least two seconds, as the real class's default.
+                DateTime splashEnd = DateTime.Now.AddSeconds(2);
                 OnCreateSplashScreen();
                 if (splashScreen != null)
                 {
@@ -68,7 +70,12 @@ namespace Microsoft.VisualBasic.ApplicationServices
                 OnCreateMainForm();
                 if (splashScreen != null)
                 {
-                    mainForm.Shown += delegate { splashScreen.Close(); };
+                    while (DateTime.Now < splashEnd)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(20);
+                    }
+                    splashScreen.Close();
                 }
                 Application.Run(mainForm);
             }
