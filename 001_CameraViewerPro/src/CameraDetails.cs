@@ -24,7 +24,7 @@ namespace CameraViewerPro {
             cameraName = "Camera " + Convert.ToString(cameraID + 1);
             for (int i = 0; i < daysInWeek; i++) {
                 weekSchedule[i] = new Schedule();
-                scheduleIndices[i] = ScheduleIndex.Continuous;
+                scheduleIndices[i] = CustomControls.CameraMode.Continuous;
                 weeklyFtpSchedule[i] = new FtpSchedule();
             }
 
@@ -288,7 +288,7 @@ namespace CameraViewerPro {
             set { weeklyTabIndex = value; }
         }
 
-        public ScheduleIndex[] ScheduleIndices {
+        public CustomControls.CameraMode[] ScheduleIndices {
             get { return scheduleIndices; }
             set { scheduleIndices = value; }
         }
@@ -298,7 +298,7 @@ namespace CameraViewerPro {
             set { videoFormatIndex = value; }
         }
 
-        public ScheduleIndex SpecScheduleIndex {
+        public CustomControls.CameraMode SpecScheduleIndex {
             get { return specScheduleIndex; }
             set { specScheduleIndex = value; }
         }
@@ -1068,7 +1068,7 @@ namespace CameraViewerPro {
         private bool motionMailEnabled = true;
         private TabIndex controlTabIndex;
         private WeeklyIndex weeklyTabIndex;
-        private ScheduleIndex specScheduleIndex;
+        private CustomControls.CameraMode specScheduleIndex;
         private int imageResolutionIndex = 1;
         private float xAxisDivisor = 1.0f;
         private float yAxisDivisor = 1.0f;
@@ -1096,7 +1096,7 @@ namespace CameraViewerPro {
         private string binaryFileName;
         private Schedule[] weekSchedule = new Schedule[daysInWeek];
         private ScheduleData specSchedule = new ScheduleData();
-        private ScheduleIndex[] scheduleIndices = new ScheduleIndex[daysInWeek];
+        private CustomControls.CameraMode[] scheduleIndices = new CustomControls.CameraMode[daysInWeek];
         private DateData specDate = new DateData();
         private int index = -1;
         #endregion

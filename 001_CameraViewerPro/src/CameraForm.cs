@@ -10,7 +10,6 @@ using System.Threading;
 namespace CameraViewerPro {
     public partial class CameraForm : Form {
         private bool firstPass = true;
-        private Command command;
         private int delay = 500;    // 0.5 seconds
         private BackgroundWorker backgroundWorker;
 

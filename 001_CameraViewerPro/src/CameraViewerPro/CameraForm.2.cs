@@ -10,8 +10,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Collections;
 using DirectShowLib;
-using DirectShowLib.SBE;
-using WebCam_Capture;
 using CustomControls;
 
 namespace CameraViewerPro {
@@ -278,12 +276,12 @@ namespace CameraViewerPro {
             activityBox.Invalidate();
         }
         private void normalImageButton_Click(object sender, EventArgs e) {
-            if (MakeSnapshot != null)
-                MakeSnapshot(this, new BitmapEventArgs(cameraDetails, true));
+            if (BitmapEvent != null)
+                BitmapEvent(this, new BitmapEventArgs(cameraDetails, true));
         }
         private void motionImageButton_Click(object sender, EventArgs e) {
-            if (MakeSnapshot != null)
-                MakeSnapshot(this, new BitmapEventArgs(cameraDetails, false));
+            if (BitmapEvent != null)
+                BitmapEvent(this, new BitmapEventArgs(cameraDetails, false));
         }
         private void browseButton_Click(object sender, EventArgs e) {
             OpenFileDialog OFD = new OpenFileDialog();

@@ -116,6 +116,10 @@ namespace CameraViewerPro
             }
         }
 
+        [DllImport("oleaut32.dll", CharSet = CharSet.Unicode, ExactSpelling = true)]
+        private static extern int OleCreatePropertyFrame(IntPtr hwndOwner, int x, int y, string lpszCaption, int cObjects,
+            [MarshalAs(UnmanagedType.Interface)] ref object ppUnk, int cPages, IntPtr lpPageClsID, int lcid, int dwReserved, IntPtr lpvReserved);
+
         private IBaseFilter ConfigureCamera(int index)
         {
             IBaseFilter device = null;
@@ -662,8 +666,8 @@ namespace CameraViewerPro
                     specFtpSchedule[ftpDateBox.SelectedIndex].StartTime = specFtpTimeSlider.StartTime;
                     specFtpSchedule[ftpDateBox.SelectedIndex].StopTime = specFtpTimeSlider.StopTime;
                 }
-                if (w != null)
-                    w(this, new ApplyEventArgs(cameraDetails));
+                if (ApplyEvent != null)
+                    ApplyEvent(this, new ApplyEventArgs(cameraDetails));
                 DisableControls();
             }
         }

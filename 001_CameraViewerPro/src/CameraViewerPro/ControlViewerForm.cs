@@ -6,7 +6,7 @@ namespace CameraViewerPro
 	using System.Drawing;
 	using System.Windows.Forms;
 
-	public class ControlViewerForm : System.Windows.Forms.Form
+	public partial class ControlViewerForm : System.Windows.Forms.Form
 	{
 		//Cameras and their clients
 		private ArrayList cameraDetailsCollection = new ArrayList();
@@ -18,10 +18,17 @@ namespace CameraViewerPro
 		private int noOfViews;
 		private int selectedView = -1;
 
+		//Open camera settings dialog
+		private CameraForm cameraForm;
+
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.MenuStrip menuStrip;
 		private System.Windows.Forms.ToolStripMenuItem fileMenu;
 		private System.Windows.Forms.ToolStripMenuItem exitMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem cameraMenu;
+		private System.Windows.Forms.ToolStripMenuItem addCameraMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem cameraSettingsMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem removeCameraMenuItem;
 		private System.Windows.Forms.Panel viewPanel;
 		private System.Windows.Forms.StatusStrip statusStrip;
 		private System.Windows.Forms.ToolStripStatusLabel statusLabel;
@@ -105,6 +112,10 @@ namespace CameraViewerPro
 			this.menuStrip = new System.Windows.Forms.MenuStrip();
 			this.fileMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.cameraMenu = new System.Windows.Forms.ToolStripMenuItem();
+			this.addCameraMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.cameraSettingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.removeCameraMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.viewPanel = new System.Windows.Forms.Panel();
 			this.statusStrip = new System.Windows.Forms.StatusStrip();
 			this.statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
@@ -115,7 +126,8 @@ namespace CameraViewerPro
 			// menuStrip
 			// 
 			this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.fileMenu});
+			this.fileMenu,
+			this.cameraMenu});
 			this.menuStrip.Location = new System.Drawing.Point(0, 0);
 			this.menuStrip.Name = "menuStrip";
 			this.menuStrip.Size = new System.Drawing.Size(800, 24);
@@ -133,6 +145,33 @@ namespace CameraViewerPro
 			this.exitMenuItem.Name = "exitMenuItem";
 			this.exitMenuItem.Text = "E&xit";
 			this.exitMenuItem.Click += new System.EventHandler(this.exitMenuItem_Click);
+			// 
+			// cameraMenu
+			// 
+			this.cameraMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.addCameraMenuItem,
+			this.cameraSettingsMenuItem,
+			this.removeCameraMenuItem});
+			this.cameraMenu.Name = "cameraMenu";
+			this.cameraMenu.Text = "&Camera";
+			// 
+			// addCameraMenuItem
+			// 
+			this.addCameraMenuItem.Name = "addCameraMenuItem";
+			this.addCameraMenuItem.Text = "&Add Camera...";
+			this.addCameraMenuItem.Click += new System.EventHandler(this.addCameraMenuItem_Click);
+			// 
+			// cameraSettingsMenuItem
+			// 
+			this.cameraSettingsMenuItem.Name = "cameraSettingsMenuItem";
+			this.cameraSettingsMenuItem.Text = "Camera &Settings...";
+			this.cameraSettingsMenuItem.Click += new System.EventHandler(this.cameraSettingsMenuItem_Click);
+			// 
+			// removeCameraMenuItem
+			// 
+			this.removeCameraMenuItem.Name = "removeCameraMenuItem";
+			this.removeCameraMenuItem.Text = "&Remove Camera";
+			this.removeCameraMenuItem.Click += new System.EventHandler(this.removeCameraMenuItem_Click);
 			// 
 			// viewPanel
 			// 
@@ -183,6 +222,72 @@ namespace CameraViewerPro
 		{
 			if(viewBox[0] != null)
 				DrawViews();
+		}
+
+		//Add a new camera
+		private void addCameraMenuItem_Click(object sender, System.EventArgs e)
+		{
+			CameraDetails cameraDetails = new CameraDetails();
+			ShowCameraForm(cameraDetails, true);
+			if(!cameraDetailsCollection.Contains(cameraDetails))
+				cameraDetails.Dispose();
+		}
+
+		//Settings of the camera in the selected view
+		private void cameraSettingsMenuItem_Click(object sender, System.EventArgs e)
+		{
+			if(selectedView < 0 || selectedView >= cameraDetailsCollection.Count)
+			{
+				MessageBox.Show(this, "Select the view of a camera first.", "Camera Settings", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
+			}
+			ShowCameraForm((CameraDetails)cameraDetailsCollection[selectedView], false);
+		}
+
+		//Remove the camera in the selected view
+		private void removeCameraMenuItem_Click(object sender, System.EventArgs e)
+		{
+			if(selectedView < 0 || selectedView >= cameraDetailsCollection.Count)
+			{
+				MessageBox.Show(this, "Select the view of a camera first.", "Remove Camera", MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
+			}
+			RemoveCamera((CameraDetails)cameraDetailsCollection[selectedView]);
+		}
+
+		//Show the camera settings dialog; OK and Apply copy its settings into the camera
+		public DialogResult ShowCameraForm(CameraDetails cameraDetails, bool firstPass)
+		{
+			using(CameraForm form = new CameraForm(cameraDetails, cameraDetailsCollection, usbCameraCollection, webCameraCollection, firstPass))
+			{
+				SetCameraForm(form, cameraDetails);
+				form.ApplyEvent += new ApplyEventDelegate(this.cameraForm_ApplyEvent);
+				cameraForm = form;
+				DialogResult result = form.ShowDialog(this);
+				cameraForm = null;
+				if(result == DialogResult.OK)
+					cameraForm_ApplyEvent(form, new ApplyEventArgs(cameraDetails));
+				return result;
+			}
+		}
+
+		private void cameraForm_ApplyEvent(object sender, ApplyEventArgs e)
+		{
+			CameraDetails cameraDetails = e.CameraDetails;
+			GetCameraForm((CameraForm)sender, cameraDetails);
+			if(!cameraDetailsCollection.Contains(cameraDetails))
+			{
+				cameraDetailsCollection.Add(cameraDetails);
+				DrawViews();
+			}
+		}
+
+		public void RemoveCamera(CameraDetails cameraDetails)
+		{
+			cameraDetailsCollection.Remove(cameraDetails);
+			cameraDetails.Dispose();
+			selectedView = -1;
+			DrawViews();
 		}
 
 		//Select the camera view

@@ -35,12 +35,25 @@ namespace CameraViewerPro
         }
 
         /// <summary>
-        /// The schedule array itself, so that Array.Sort can order it with its dates.
+        /// The schedule array itself, so that Array.Sort can order it with its dates; set, it copies each schedule.
         /// </summary>
         public Schedule[] SpecSchedule
         {
             get { return specSchedule; }
-            set { specSchedule = value; }
+            set
+            {
+                specSchedule = new Schedule[value.Length];
+                for (int n = 0; n < value.Length; n++)
+                {
+                    specSchedule[n] = new Schedule();
+                    specSchedule[n].RecStartTime = value[n].RecStartTime;
+                    specSchedule[n].RecStopTime = value[n].RecStopTime;
+                    specSchedule[n].AlarmStartTime = value[n].AlarmStartTime;
+                    specSchedule[n].AlarmStopTime = value[n].AlarmStopTime;
+                    specSchedule[n].MailStartTime = value[n].MailStartTime;
+                    specSchedule[n].MailStopTime = value[n].MailStopTime;
+                }
+            }
         }
 
         public int Length
@@ -81,12 +94,12 @@ namespace CameraViewerPro
         }
 
         /// <summary>
-        /// The date array itself, the keys Array.Sort orders the schedules by.
+        /// The date array itself, the keys Array.Sort orders the schedules by; set, it copies the dates.
         /// </summary>
         public DateTime[] SpecDate
         {
             get { return specDate; }
-            set { specDate = value; }
+            set { specDate = (DateTime[])value.Clone(); }
         }
 
         public int Length

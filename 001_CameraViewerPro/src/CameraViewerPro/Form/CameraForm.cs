@@ -3,7 +3,6 @@ using System.Collections;
 using System.Drawing;
 using System.Windows.Forms;
 using DirectShowLib;
-using DirectShowLib.DMO;
 using System.IO;
 using CustomControls;
 using Microsoft.Win32;
@@ -22,6 +21,24 @@ namespace CameraViewerPro {
 		public event BitmapEventDelegate BitmapEvent;
 		//Handler
 		Command command = Command.Stop;
+		//Dialog state
+		CameraDetails cameraDetails;
+		ArrayList cameraDetailsCollection;
+		ArrayList usbCameraCollection;
+		ArrayList webCameraCollection;
+		ArrayList devicePathCollection;
+		int cameraID;
+		string devicePath;
+		int oldIndex;
+		int oldFtpIndex;
+		//Motion zones
+		ArrayList rectangles;
+		ArrayList selectedRects;
+		Rectangle rectangle;
+		Point startPos;
+		Point actualPos;
+		ActivityEventDelegate activitySubscriber;
+		PTZEventDelegate ptzSubscriber;
 
 	public CameraForm(CameraDetails cameraDetails, ArrayList cameraDetailsCollection, ArrayList usbCameraCollection, ArrayList webCameraCollection, bool firstPass) {
 		InitializeComponent();
@@ -520,9 +537,9 @@ namespace CameraViewerPro {
 			set { tabControlWeek.SelectedIndex = (int)value; }
 			get { return (WeeklyIndex)tabControlWeek.SelectedIndex; }
 		}
-		public ScheduleIndex[] ScheduleIndices {
+		public CameraMode[] ScheduleIndices {
 			set {
-				ScheduleIndex[] i = value;
+				CameraMode[] i = value;
 				monTimeSlider.SetCameraMode(i[1]);
 				tueTimeSlider.SetCameraMode(i[2]);
 				wedTimeSlider.SetCameraMode(i[3]);
@@ -532,7 +549,7 @@ namespace CameraViewerPro {
 				sunTimeSlider.SetCameraMode(i[0]);
 			}
 			get {
-				ScheduleIndex[] s = new ScheduleIndex[7];
+				CameraMode[] s = new CameraMode[7];
 				s[1] = monTimeSlider.FindCameraMode();
 				s[2] = tueTimeSlider.FindCameraMode();
 				s[3] = wedTimeSlider.FindCameraMode();
@@ -543,7 +560,7 @@ namespace CameraViewerPro {
 				return s;
 			}
 		}
-		public ScheduleIndex SpecScheduleIndex {
+		public CameraMode SpecScheduleIndex {
 			set {
 				CustomControls.CameraMode i = value;
 				specTimeSlider.SetCameraMode(i);
