@@ -29,6 +29,8 @@ namespace CameraViewerPro
 		private System.Windows.Forms.ToolStripMenuItem addCameraMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem cameraSettingsMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem removeCameraMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem viewMenu;
+		private System.Windows.Forms.ToolStripMenuItem fullScreenMenuItem;
 		private System.Windows.Forms.Panel viewPanel;
 		private System.Windows.Forms.StatusStrip statusStrip;
 		private System.Windows.Forms.ToolStripStatusLabel statusLabel;
@@ -116,6 +118,8 @@ namespace CameraViewerPro
 			this.addCameraMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.cameraSettingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.removeCameraMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.viewMenu = new System.Windows.Forms.ToolStripMenuItem();
+			this.fullScreenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.viewPanel = new System.Windows.Forms.Panel();
 			this.statusStrip = new System.Windows.Forms.StatusStrip();
 			this.statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
@@ -127,7 +131,8 @@ namespace CameraViewerPro
 			// 
 			this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.fileMenu,
-			this.cameraMenu});
+			this.cameraMenu,
+			this.viewMenu});
 			this.menuStrip.Location = new System.Drawing.Point(0, 0);
 			this.menuStrip.Name = "menuStrip";
 			this.menuStrip.Size = new System.Drawing.Size(800, 24);
@@ -172,6 +177,19 @@ namespace CameraViewerPro
 			this.removeCameraMenuItem.Name = "removeCameraMenuItem";
 			this.removeCameraMenuItem.Text = "&Remove Camera";
 			this.removeCameraMenuItem.Click += new System.EventHandler(this.removeCameraMenuItem_Click);
+			// 
+			// viewMenu
+			// 
+			this.viewMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.fullScreenMenuItem});
+			this.viewMenu.Name = "viewMenu";
+			this.viewMenu.Text = "&View";
+			// 
+			// fullScreenMenuItem
+			// 
+			this.fullScreenMenuItem.Name = "fullScreenMenuItem";
+			this.fullScreenMenuItem.Text = "&Full Screen";
+			this.fullScreenMenuItem.Click += new System.EventHandler(this.fullScreenMenuItem_Click);
 			// 
 			// viewPanel
 			// 
@@ -262,6 +280,8 @@ namespace CameraViewerPro
 			{
 				SetCameraForm(form, cameraDetails);
 				form.ApplyEvent += new ApplyEventDelegate(this.cameraForm_ApplyEvent);
+				form.PTZSubscriber = new PTZEventDelegate(form.PTZDisplay);
+				form.ActivitySubscriber = new ActivityEventDelegate(form.ActivityDisplay);
 				cameraForm = form;
 				DialogResult result = form.ShowDialog(this);
 				cameraForm = null;
@@ -279,11 +299,15 @@ namespace CameraViewerPro
 			{
 				cameraDetailsCollection.Add(cameraDetails);
 				DrawViews();
+				ConnectCamera(cameraDetails);
 			}
+			else if(!cameraDetails.UsbCamera && cameraDetails.VideoFormatIndex == 0 && FindWebCamera(cameraDetails.CameraID) != null)
+				FindWebCamera(cameraDetails.CameraID).FrameRate = cameraDetails.FrameRate;
 		}
 
 		public void RemoveCamera(CameraDetails cameraDetails)
 		{
+			DisconnectCamera(cameraDetails);
 			cameraDetailsCollection.Remove(cameraDetails);
 			cameraDetails.Dispose();
 			selectedView = -1;
