@@ -184,6 +184,7 @@ namespace CameraViewerPro
 			if(cameraDetails.RotateEnabled)
 				bitmap.RotateFlip(RotateFlipType.Rotate180FlipNone);
 			DrawBanners(cameraDetails, bitmap);
+			RecordFrame(cameraDetails, bitmap);
 
 			if(cameraForm != null && cameraForm.PTZSubscriber != null)
 				cameraForm.PTZSubscriber(this, new PTZEventArgs(cameraDetails.CameraID, new Bitmap(bitmap)));

@@ -31,6 +31,7 @@ namespace CameraViewerPro
 		private System.Windows.Forms.ToolStripMenuItem removeCameraMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem viewMenu;
 		private System.Windows.Forms.ToolStripMenuItem fullScreenMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem playbackMenuItem;
 		private System.Windows.Forms.Panel viewPanel;
 		private System.Windows.Forms.StatusStrip statusStrip;
 		private System.Windows.Forms.ToolStripStatusLabel statusLabel;
@@ -51,6 +52,7 @@ namespace CameraViewerPro
 				viewBox[cameraBox].Click += new EventHandler(this.viewBox_Click);
 			}
 			DrawViews();
+			InitialiseRecording();
 		}
 
 		public ArrayList CameraDetailsCollection
@@ -120,6 +122,7 @@ namespace CameraViewerPro
 			this.removeCameraMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.viewMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.fullScreenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.playbackMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.viewPanel = new System.Windows.Forms.Panel();
 			this.statusStrip = new System.Windows.Forms.StatusStrip();
 			this.statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
@@ -181,7 +184,8 @@ namespace CameraViewerPro
 			// viewMenu
 			// 
 			this.viewMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.fullScreenMenuItem});
+			this.fullScreenMenuItem,
+			this.playbackMenuItem});
 			this.viewMenu.Name = "viewMenu";
 			this.viewMenu.Text = "&View";
 			// 
@@ -190,6 +194,12 @@ namespace CameraViewerPro
 			this.fullScreenMenuItem.Name = "fullScreenMenuItem";
 			this.fullScreenMenuItem.Text = "&Full Screen";
 			this.fullScreenMenuItem.Click += new System.EventHandler(this.fullScreenMenuItem_Click);
+			// 
+			// playbackMenuItem
+			// 
+			this.playbackMenuItem.Name = "playbackMenuItem";
+			this.playbackMenuItem.Text = "&Playback...";
+			this.playbackMenuItem.Click += new System.EventHandler(this.playbackMenuItem_Click);
 			// 
 			// viewPanel
 			// 

@@ -1413,7 +1413,7 @@ namespace CameraViewerPro
 									//
 									// Copy timeStamps from .mjpg file onto videoDetail
 									//
-									videoDetail.TimeStamp.Add(File.GetCreationTime(filePath).Ticks);
+									videoDetail.TimeStamp.Add(RecordingStart(filePath));
 									videoDetail.TimeStamp.Add(File.GetLastWriteTime(filePath).Ticks);
 									videoDetails.Add(videoDetail);
 								}
@@ -1579,7 +1579,7 @@ namespace CameraViewerPro
 									//
 									// Copy timeStamps from .mjpg file onto videoDetail
 									//
-									videoDetail.TimeStamp.Add(File.GetCreationTime(filePath).Ticks);
+									videoDetail.TimeStamp.Add(RecordingStart(filePath));
 									videoDetail.TimeStamp.Add(File.GetLastWriteTime(filePath).Ticks);
 									videoDetails.Add(videoDetail);
 								}
@@ -1592,6 +1592,20 @@ namespace CameraViewerPro
 			// Sort all the FileName properties in alphabetical order
 			//
 			videoDetails.Sort();
+		}
+
+		/// <summary>
+		/// The start of a recording: its file is named by the ticks it was created at
+		/// (CameraDetails.CreateCameraFiles), which Mono cannot read back as a creation time
+		/// </summary>
+		/// <param name="filePath">The .mjpg file</param>
+		/// <returns>The start in ticks</returns>
+		private static long RecordingStart(string filePath)
+		{
+			long ticks;
+			if (long.TryParse(Path.GetFileNameWithoutExtension(filePath), out ticks))
+				return ticks;
+			return File.GetCreationTime(filePath).Ticks;
 		}
 
 		/// <summary>
