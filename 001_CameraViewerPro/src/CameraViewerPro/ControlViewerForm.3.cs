@@ -17,6 +17,8 @@ namespace CameraViewerPro
 		public void ConnectCamera(CameraDetails cameraDetails)
 		{
 			cameraDetails.AttemptConnectionReadyEvent += new EventHandler(this.cameraDetails_AttemptConnectionReadyEvent);
+			cameraDetails.MotionReadyEvent += new CameraDetails.MotionReadyEventDelegate(this.cameraDetails_MotionReadyEvent);
+			StartMotionSettle(cameraDetails);
 			if(cameraDetails.UsbCamera)
 			{
 				USBCamera usbCamera = new USBCamera();
@@ -57,6 +59,7 @@ namespace CameraViewerPro
 		private void DisconnectCamera(CameraDetails cameraDetails)
 		{
 			cameraDetails.AttemptConnectionReadyEvent -= new EventHandler(this.cameraDetails_AttemptConnectionReadyEvent);
+			cameraDetails.MotionReadyEvent -= new CameraDetails.MotionReadyEventDelegate(this.cameraDetails_MotionReadyEvent);
 			cameraDetails.ConnectionTimer.Stop();
 			WebCamera webCamera = FindWebCamera(cameraDetails.CameraID);
 			if(webCamera != null)
@@ -183,6 +186,9 @@ namespace CameraViewerPro
 		{
 			if(cameraDetails.RotateEnabled)
 				bitmap.RotateFlip(RotateFlipType.Rotate180FlipNone);
+			bool motion = ProcessMotion(cameraDetails, bitmap);
+			if(motion && cameraDetails.MotionTrackEnabled)
+				DrawMotionRectangle(cameraDetails, bitmap);
 			DrawBanners(cameraDetails, bitmap);
 			RecordFrame(cameraDetails, bitmap);
 

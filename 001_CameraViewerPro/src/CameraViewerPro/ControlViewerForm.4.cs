@@ -62,13 +62,14 @@ namespace CameraViewerPro
 				Schedule schedule = TodaysSchedule(cameraDetails, now);
 				cameraDetails.RecEnabled = cameraDetails.ContinuousRecEnabled && Covers(schedule.RecStartTime, schedule.RecStopTime, now.TimeOfDay);
 				UpdateRecording(cameraDetails);
+				UpdateMotion(cameraDetails);
 			}
 		}
 
 		//Open the camera's files while it records, close them when it stops
 		private void UpdateRecording(CameraDetails cameraDetails)
 		{
-			bool recording = cameraDetails.RecEnabled;
+			bool recording = Recording(cameraDetails, DateTime.Now);
 			if(recording && cameraDetails.FileName == null)
 			{
 				try

@@ -32,6 +32,8 @@ namespace CameraViewerPro
 		private System.Windows.Forms.ToolStripMenuItem viewMenu;
 		private System.Windows.Forms.ToolStripMenuItem fullScreenMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem playbackMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem settingsMenu;
+		private System.Windows.Forms.ToolStripMenuItem mailSettingsMenuItem;
 		private System.Windows.Forms.Panel viewPanel;
 		private System.Windows.Forms.StatusStrip statusStrip;
 		private System.Windows.Forms.ToolStripStatusLabel statusLabel;
@@ -123,6 +125,8 @@ namespace CameraViewerPro
 			this.viewMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.fullScreenMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.playbackMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.settingsMenu = new System.Windows.Forms.ToolStripMenuItem();
+			this.mailSettingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.viewPanel = new System.Windows.Forms.Panel();
 			this.statusStrip = new System.Windows.Forms.StatusStrip();
 			this.statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
@@ -135,7 +139,8 @@ namespace CameraViewerPro
 			this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.fileMenu,
 			this.cameraMenu,
-			this.viewMenu});
+			this.viewMenu,
+			this.settingsMenu});
 			this.menuStrip.Location = new System.Drawing.Point(0, 0);
 			this.menuStrip.Name = "menuStrip";
 			this.menuStrip.Size = new System.Drawing.Size(800, 24);
@@ -200,6 +205,19 @@ namespace CameraViewerPro
 			this.playbackMenuItem.Name = "playbackMenuItem";
 			this.playbackMenuItem.Text = "&Playback...";
 			this.playbackMenuItem.Click += new System.EventHandler(this.playbackMenuItem_Click);
+			// 
+			// settingsMenu
+			// 
+			this.settingsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.mailSettingsMenuItem});
+			this.settingsMenu.Name = "settingsMenu";
+			this.settingsMenu.Text = "&Settings";
+			// 
+			// mailSettingsMenuItem
+			// 
+			this.mailSettingsMenuItem.Name = "mailSettingsMenuItem";
+			this.mailSettingsMenuItem.Text = "&Mail Settings...";
+			this.mailSettingsMenuItem.Click += new System.EventHandler(this.mailSettingsMenuItem_Click);
 			// 
 			// viewPanel
 			// 
@@ -290,6 +308,7 @@ namespace CameraViewerPro
 			{
 				SetCameraForm(form, cameraDetails);
 				form.ApplyEvent += new ApplyEventDelegate(this.cameraForm_ApplyEvent);
+				form.BitmapEvent += new BitmapEventDelegate(this.cameraForm_BitmapEvent);
 				form.PTZSubscriber = new PTZEventDelegate(form.PTZDisplay);
 				form.ActivitySubscriber = new ActivityEventDelegate(form.ActivityDisplay);
 				cameraForm = form;
@@ -304,7 +323,10 @@ namespace CameraViewerPro
 		private void cameraForm_ApplyEvent(object sender, ApplyEventArgs e)
 		{
 			CameraDetails cameraDetails = e.CameraDetails;
+			double learningRate = cameraDetails.MotionSensitivity;
 			GetCameraForm((CameraForm)sender, cameraDetails);
+			if(learningRate != cameraDetails.MotionSensitivity)
+				StartMotionSettle(cameraDetails);
 			if(!cameraDetailsCollection.Contains(cameraDetails))
 			{
 				cameraDetailsCollection.Add(cameraDetails);
