@@ -19,6 +19,7 @@ namespace CameraViewerPro
 			cameraDetails.AttemptConnectionReadyEvent += new EventHandler(this.cameraDetails_AttemptConnectionReadyEvent);
 			cameraDetails.MotionReadyEvent += new CameraDetails.MotionReadyEventDelegate(this.cameraDetails_MotionReadyEvent);
 			StartMotionSettle(cameraDetails);
+			cameraDetails.FtpClient.FtpImageSent += new EventHandler<FtpEventArgs>(this.ftpClient_FtpImageSent);
 			if(cameraDetails.UsbCamera)
 			{
 				USBCamera usbCamera = new USBCamera();
@@ -61,6 +62,8 @@ namespace CameraViewerPro
 			cameraDetails.AttemptConnectionReadyEvent -= new EventHandler(this.cameraDetails_AttemptConnectionReadyEvent);
 			cameraDetails.MotionReadyEvent -= new CameraDetails.MotionReadyEventDelegate(this.cameraDetails_MotionReadyEvent);
 			cameraDetails.ConnectionTimer.Stop();
+			cameraDetails.FtpClient.FtpImageSent -= new EventHandler<FtpEventArgs>(this.ftpClient_FtpImageSent);
+			cameraDetails.FtpClient.FtpTimer.Stop();
 			WebCamera webCamera = FindWebCamera(cameraDetails.CameraID);
 			if(webCamera != null)
 			{
@@ -191,6 +194,8 @@ namespace CameraViewerPro
 				DrawMotionRectangle(cameraDetails, bitmap);
 			DrawBanners(cameraDetails, bitmap);
 			RecordFrame(cameraDetails, bitmap);
+			if(cameraDetails.FtpClient.LoadImage)
+				LoadImage(cameraDetails.FtpClient.ImageStream, cameraDetails.FtpClient.ImageLoaded, bitmap);
 
 			if(cameraForm != null && cameraForm.PTZSubscriber != null)
 				cameraForm.PTZSubscriber(this, new PTZEventArgs(cameraDetails.CameraID, new Bitmap(bitmap)));

@@ -63,6 +63,7 @@ namespace CameraViewerPro
 				cameraDetails.RecEnabled = cameraDetails.ContinuousRecEnabled && Covers(schedule.RecStartTime, schedule.RecStopTime, now.TimeOfDay);
 				UpdateRecording(cameraDetails);
 				UpdateMotion(cameraDetails);
+				UpdateFtp(cameraDetails, now);
 			}
 		}
 

@@ -57,7 +57,7 @@ namespace CameraViewerPro
 			Schedule schedule = TodaysSchedule(cameraDetails, now);
 			bool alarm = cameraDetails.MotionRecEnabled && Covers(schedule.AlarmStartTime, schedule.AlarmStopTime, now.TimeOfDay);
 			bool mail = cameraDetails.MotionMailEnabled && Covers(schedule.MailStartTime, schedule.MailStopTime, now.TimeOfDay);
-			if(alarm || mail)
+			if(alarm || mail || (cameraDetails.FtpEnabled && cameraDetails.FtpMotionDetection))
 			{
 				if(!cameraDetails.MotionTimer.Enabled && cameraDetails.AudioAlarmEnabled)
 					PlayAlarm(cameraDetails);
