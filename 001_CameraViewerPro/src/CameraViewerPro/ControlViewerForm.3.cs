@@ -196,6 +196,8 @@ namespace CameraViewerPro
 			RecordFrame(cameraDetails, bitmap);
 			if(cameraDetails.FtpClient.LoadImage)
 				LoadImage(cameraDetails.FtpClient.ImageStream, cameraDetails.FtpClient.ImageLoaded, bitmap);
+			if(cameraDetails.ImageServer != null && cameraDetails.ImageServer.LoadImage)
+				LoadImage(cameraDetails.ImageServer.ImageStream, cameraDetails.ImageServer.ImageLoaded, bitmap);
 
 			if(cameraForm != null && cameraForm.PTZSubscriber != null)
 				cameraForm.PTZSubscriber(this, new PTZEventArgs(cameraDetails.CameraID, new Bitmap(bitmap)));

@@ -34,6 +34,7 @@ namespace CameraViewerPro
 		private System.Windows.Forms.ToolStripMenuItem playbackMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem settingsMenu;
 		private System.Windows.Forms.ToolStripMenuItem mailSettingsMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem webServerMenuItem;
 		private System.Windows.Forms.Panel viewPanel;
 		private System.Windows.Forms.StatusStrip statusStrip;
 		private System.Windows.Forms.ToolStripStatusLabel statusLabel;
@@ -127,6 +128,7 @@ namespace CameraViewerPro
 			this.playbackMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.settingsMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.mailSettingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.webServerMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.viewPanel = new System.Windows.Forms.Panel();
 			this.statusStrip = new System.Windows.Forms.StatusStrip();
 			this.statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
@@ -209,7 +211,8 @@ namespace CameraViewerPro
 			// settingsMenu
 			// 
 			this.settingsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.mailSettingsMenuItem});
+			this.mailSettingsMenuItem,
+			this.webServerMenuItem});
 			this.settingsMenu.Name = "settingsMenu";
 			this.settingsMenu.Text = "&Settings";
 			// 
@@ -218,6 +221,12 @@ namespace CameraViewerPro
 			this.mailSettingsMenuItem.Name = "mailSettingsMenuItem";
 			this.mailSettingsMenuItem.Text = "&Mail Settings...";
 			this.mailSettingsMenuItem.Click += new System.EventHandler(this.mailSettingsMenuItem_Click);
+			// 
+			// webServerMenuItem
+			// 
+			this.webServerMenuItem.Name = "webServerMenuItem";
+			this.webServerMenuItem.Text = "&Web Server...";
+			this.webServerMenuItem.Click += new System.EventHandler(this.webServerMenuItem_Click);
 			// 
 			// viewPanel
 			// 
@@ -332,6 +341,8 @@ namespace CameraViewerPro
 				cameraDetailsCollection.Add(cameraDetails);
 				DrawViews();
 				ConnectCamera(cameraDetails);
+				if(remoteViewer.ContentServer != null)
+					remoteViewer.Add(cameraDetails);
 			}
 			else if(!cameraDetails.UsbCamera && cameraDetails.VideoFormatIndex == 0 && FindWebCamera(cameraDetails.CameraID) != null)
 				FindWebCamera(cameraDetails.CameraID).FrameRate = cameraDetails.FrameRate;
@@ -340,6 +351,8 @@ namespace CameraViewerPro
 		public void RemoveCamera(CameraDetails cameraDetails)
 		{
 			DisconnectCamera(cameraDetails);
+			if(cameraDetails.ImageServer != null)
+				remoteViewer.Remove(cameraDetails);
 			cameraDetailsCollection.Remove(cameraDetails);
 			cameraDetails.Dispose();
 			selectedView = -1;
