@@ -260,6 +260,8 @@ namespace CameraViewerPro
 			this.Name = "ControlViewerForm";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Camera Viewer Pro";
+			this.Load += new System.EventHandler(this.ControlViewerForm_Load);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ControlViewerForm_FormClosing);
 			this.menuStrip.ResumeLayout(false);
 			this.menuStrip.PerformLayout();
 			this.statusStrip.ResumeLayout(false);
