@@ -152,7 +152,7 @@ namespace CameraViewerPro
 					if(!cameraDetails.ConnectionTimer.Enabled)
 					{
 						textResponse += "<p>" + cameraDetails.CameraName + ":</p>";
-						textResponse += "<img src=\"http://" + httpRequest.UserHostName + ":" + this.portNumber + "/Image" + cameraDetails.CameraID.ToString() + "/\" alt=\"" + cameraDetails.CameraName + " Image\" /><br /><br />";
+						textResponse += "<img src=\"http://" + httpRequest.Url.Host + ":" + this.portNumber + "/Image" + cameraDetails.CameraID.ToString() + "/\" alt=\"" + cameraDetails.CameraName + " Image\" /><br /><br />";
 					}
 				}
 				
@@ -177,7 +177,7 @@ namespace CameraViewerPro
 				else
 				{
 					textResponse = "<HTML><HEAD></HEAD><BODY><h1>Camera Viewer Pro</h1><h2>Access Denied</h2>";
-					textResponse += "<p>Your user name or password is incorrect, please click <a href=\"http://" + httpRequest.UserHostName + ":" + this.portNumber + "/\" >here</a> to try again...</p>";
+					textResponse += "<p>Your user name or password is incorrect, please click <a href=\"http://" + httpRequest.Url.Host + ":" + this.portNumber + "/\" >here</a> to try again...</p>";
 					textResponse += "</BODY></HTML>";
 				
 					//Enable for next attempt
