@@ -29,10 +29,5 @@ namespace UPnP
         {
             forwardedPorts.Remove(protocol + ":" + port);
         }
-
-        public static ICollection<string> ForwardedPorts
-        {
-            get { return forwardedPorts.Keys; }
-        }
     }
 }
