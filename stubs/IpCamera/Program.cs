@@ -36,11 +36,6 @@ namespace IpCamera
                 listener.AuthenticationSchemes = AuthenticationSchemes.Basic;
         }
 
-        public Point Block
-        {
-            get { return block; }
-        }
-
         public void Start()
         {
             listener.Start();

@@ -26,11 +26,6 @@ namespace CameraViewerPro
 			scheduleTimer.Start();
 		}
 
-		public ArrayList DirectoryCollection
-		{
-			get{return directoryCollection;}
-		}
-
 		#region Schedule rules
 
 		//Today's schedule: the specific date's if the camera holds today, else the weekly one

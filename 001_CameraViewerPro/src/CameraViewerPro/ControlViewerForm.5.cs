@@ -15,12 +15,6 @@ namespace CameraViewerPro
 		//E-mail alert settings
 		private MailDetails mailDetails = new MailDetails();
 
-		public MailDetails MailDetails
-		{
-			get{return mailDetails;}
-			set{mailDetails = value;}
-		}
-
 		//Detection counts once the background has settled
 		private void StartMotionSettle(CameraDetails cameraDetails)
 		{

@@ -8,12 +8,6 @@ namespace CameraViewerPro
 	{
 		private RemoteViewer remoteViewer = new RemoteViewer();
 
-		public RemoteViewer RemoteViewer
-		{
-			get{return remoteViewer;}
-			set{remoteViewer = value;}
-		}
-
 		//Activated: work out the addresses, forward the port, serve the page and each camera's image
 		public void StartWebServer()
 		{

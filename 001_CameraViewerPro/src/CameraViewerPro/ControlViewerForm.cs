@@ -58,10 +58,6 @@ namespace CameraViewerPro
 			InitialiseRecording();
 		}
 
-		public ArrayList CameraDetailsCollection
-		{
-			get{return cameraDetailsCollection;}
-		}
 		public PictureBox[] ViewBox
 		{
 			get{return viewBox;}
