@@ -32,8 +32,6 @@ namespace IpCamera
             this.password = password;
             this.moving = moving;
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            if (userName != null)
-                listener.AuthenticationSchemes = AuthenticationSchemes.Basic;
         }
 
         public void Start()
@@ -70,10 +68,12 @@ namespace IpCamera
             try
             {
                 string path = context.Request.Url.AbsolutePath;
+                //The password is checked here: HttpListener's own Basic scheme, under Mono, stops
+                //answering after a while when clients send each request first without it
                 if (userName != null)
                 {
-                    HttpListenerBasicIdentity identity = context.User == null ? null : (HttpListenerBasicIdentity)context.User.Identity;
-                    if (identity == null || identity.Name != userName || identity.Password != password)
+                    string expected = "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(userName + ":" + password));
+                    if (context.Request.Headers["Authorization"] != expected)
                     {
                         response.StatusCode = 401;
                         response.AddHeader("WWW-Authenticate", "Basic realm=\"camera\"");
