@@ -1,9 +1,13 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using CameraViewerPro;
+using CustomControls;
 using Xunit;
 
 public class RecordingTests
@@ -14,6 +18,20 @@ public class RecordingTests
         using (Graphics graphics = Graphics.FromImage(bitmap))
             graphics.Clear(color);
         return bitmap;
+    }
+
+    //The frames of a recording as its .bin gives them
+    private static VideoDetails ReadBin(CameraDetails cameraDetails)
+    {
+        VideoDetails video = new VideoDetails();
+        video.FileName = cameraDetails.FileName;
+        using (BinaryReader binReader = new BinaryReader(File.OpenRead(cameraDetails.BinaryFileName)))
+            while (binReader.BaseStream.Position < binReader.BaseStream.Length)
+            {
+                video.FilePosition.Add(binReader.ReadInt64());
+                video.ImageSize.Add(binReader.ReadInt32());
+            }
+        return video;
     }
 
     //Frames written by the recording code come back frame by frame, by the .bin and by scanning the .mjpg
@@ -29,14 +47,9 @@ public class RecordingTests
                 ControlViewerForm.WriteFrame(cameraDetails, bitmap);
 
         byte[] mjpg = File.ReadAllBytes(cameraDetails.FileName);
-        List<long> positions = new List<long>();
-        List<int> sizes = new List<int>();
-        using (BinaryReader binReader = new BinaryReader(File.OpenRead(cameraDetails.BinaryFileName)))
-            while (binReader.BaseStream.Position < binReader.BaseStream.Length)
-            {
-                positions.Add(binReader.ReadInt64());
-                sizes.Add(binReader.ReadInt32());
-            }
+        VideoDetails video = ReadBin(cameraDetails);
+        List<long> positions = video.FilePosition;
+        List<int> sizes = video.ImageSize;
         Assert.Equal(3, positions.Count);
 
         //Without the .bin: the boundary, 44 characters, the length up to '\r', 3 characters, the JPEG
@@ -100,6 +113,43 @@ public class RecordingTests
                 Assert.Equal(widths[frame], image.Width);
         }
         File.Delete(fileName);
+    }
+
+    //Save Edited Video --> AVI from Playback: the edited frames, at the recording's average frame rate
+    [Fact]
+    public void EditedVideoIsSavedAtTheRecordingsFrameRate()
+    {
+        string directory = Path.Combine(Path.GetTempPath(), "rec" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+        CameraDetails cameraDetails = new CameraDetails();
+        cameraDetails.CreateCameraFiles(directory);
+        for (int frame = 0; frame < 4; frame++)
+            using (Bitmap bitmap = Picture(64, 48, Color.Red))
+                ControlViewerForm.WriteFrame(cameraDetails, bitmap);
+        VideoDetails video = ReadBin(cameraDetails);
+        cameraDetails.CloseCameraFiles();
+
+        string fileName = Path.Combine(directory, "Video.avi");
+        PlaybackForm playbackForm = new PlaybackForm(new ArrayList(), new ArrayList());
+        BackgroundWorker backgroundWorker = new BackgroundWorker();
+        backgroundWorker.WorkerReportsProgress = true;
+        Type type = typeof(PlaybackForm);
+        BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+        type.GetField("videoDetails", flags).SetValue(playbackForm, new List<VideoDetails> { video });
+        type.GetField("averageFrameRate", flags).SetValue(playbackForm, 0.99f);
+        type.GetField("fileName", flags).SetValue(playbackForm, fileName);
+        type.GetField("backgroundWorker", flags).SetValue(playbackForm, backgroundWorker);
+        EditBar2 editBar2 = (EditBar2)type.GetField("editBar2", flags).GetValue(playbackForm);
+        editBar2.StartValues.Add(1);
+        editBar2.StopValues.Add(3);
+        type.GetMethod("backgroundWorker_DoWork", flags).Invoke(playbackForm, new object[] { backgroundWorker, new DoWorkEventArgs(null) });
+        playbackForm.Dispose();
+
+        byte[] avi = File.ReadAllBytes(fileName);
+        Assert.Equal(3, BitConverter.ToInt32(avi, 48));
+        Assert.Equal(100, BitConverter.ToInt32(avi, 128));	//strh scale
+        Assert.Equal(99, BitConverter.ToInt32(avi, 132));	//strh rate
+        Assert.Equal(1010101, BitConverter.ToInt32(avi, 32));	//avih microseconds per frame
+        Directory.Delete(directory, true);
     }
 
     //Today's specific date overrides the weekly schedule; a bar covers from its start up to its stop

@@ -1831,7 +1831,7 @@ namespace CameraViewerPro
             
             xSize = firstImage.Width;
 			ySize = firstImage.Height;
-			saveSuccess = aviWriter.AVIFileCreate(fileName, firstImage, (int)averageFrameRate * 100, 100, handle);
+			saveSuccess = aviWriter.AVIFileCreate(fileName, firstImage, (int)(averageFrameRate * 100), 100, handle);
 
             if (!saveSuccess)
 			{
