@@ -61,14 +61,15 @@ public class MotionTests
         Assert.Equal(new Rectangle(20, 40, 60, 80), detectMotion.MotionRectangle(new Size(320, 240)));
     }
 
-    //Motion on the motion bar records for the post-motion time after the last motion
+    //Motion on the motion bar, or on the motion with e-mail bar, records for the post-motion time after the last motion
     [Fact]
     public void MotionRecordingLastsThePostMotionTime()
     {
         CameraDetails cameraDetails = new CameraDetails();
         DateTime now = DateTime.Now;
-        cameraDetails.WeekSchedule[(int)now.DayOfWeek].AlarmStartTime = new[] { TimeSpan.Zero };
-        cameraDetails.WeekSchedule[(int)now.DayOfWeek].AlarmStopTime = new[] { TimeSpan.FromDays(1) };
+        Schedule today = cameraDetails.WeekSchedule[(int)now.DayOfWeek];
+        today.AlarmStartTime = new[] { TimeSpan.Zero };
+        today.AlarmStopTime = new[] { TimeSpan.FromDays(1) };
         cameraDetails.PostMotionRecTime2 = 2.5;
         Assert.Equal(2500, cameraDetails.MotionTimer.Interval);
         Assert.False(ControlViewerForm.Recording(cameraDetails, now));
@@ -77,7 +78,13 @@ public class MotionTests
         Assert.True(ControlViewerForm.Recording(cameraDetails, now));
         cameraDetails.MotionRecEnabled = false;
         Assert.False(ControlViewerForm.Recording(cameraDetails, now));
-        cameraDetails.MotionRecEnabled = true;
+
+        today.MailStartTime = new[] { TimeSpan.Zero };
+        today.MailStopTime = new[] { TimeSpan.FromDays(1) };
+        Assert.True(ControlViewerForm.Recording(cameraDetails, now));
+        cameraDetails.MotionMailEnabled = false;
+        Assert.False(ControlViewerForm.Recording(cameraDetails, now));
+        cameraDetails.MotionMailEnabled = true;
 
         cameraDetails.MotionTimerOnTick(null, EventArgs.Empty);
         Assert.False(ControlViewerForm.Recording(cameraDetails, now));

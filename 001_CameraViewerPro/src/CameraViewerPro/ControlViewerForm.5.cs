@@ -59,20 +59,21 @@ namespace CameraViewerPro
 				cameraDetails.MotionTimer.Stop();
 				cameraDetails.MotionTimer.Start();
 			}
-			if(alarm)
+			if(alarm || mail)
 				UpdateRecording(cameraDetails);
 			if(mail)
 				AddMailImage(cameraDetails, bitmap);
 			return true;
 		}
 
-		//Whether the camera records now: on the continuous bar, or while motion lasts on the motion bar
+		//Whether the camera records now: on the continuous bar, or while motion lasts on a motion bar
 		public static bool Recording(CameraDetails cameraDetails, DateTime now)
 		{
 			if(cameraDetails.RecEnabled)
 				return true;
 			Schedule schedule = TodaysSchedule(cameraDetails, now);
-			return cameraDetails.MotionTimer.Enabled && cameraDetails.MotionRecEnabled && Covers(schedule.AlarmStartTime, schedule.AlarmStopTime, now.TimeOfDay);
+			return cameraDetails.MotionTimer.Enabled && ((cameraDetails.MotionRecEnabled && Covers(schedule.AlarmStartTime, schedule.AlarmStopTime, now.TimeOfDay))
+				|| (cameraDetails.MotionMailEnabled && Covers(schedule.MailStartTime, schedule.MailStopTime, now.TimeOfDay)));
 		}
 
 		//Once a second, after motion: the frame rate back, the next motion gets its own e-mail
