@@ -1,4 +1,7 @@
 using System;
+using System.Collections;
+using System.Drawing;
+using System.Reflection;
 using CameraViewerPro;
 using Xunit;
 
@@ -14,6 +17,25 @@ public class MainWindowTests
             form.Show();
             Assert.True(form.ViewBox[0].Visible);
             Assert.False(form.ViewBox[1].Visible);
+        }
+    }
+
+    //Removing the first of three cameras leaves the grid of four with the third and fourth views blank
+    [Fact]
+    public void ViewWithNoCameraIsBlank()
+    {
+        using (ControlViewerForm form = new ControlViewerForm())
+        {
+            ArrayList cameraDetailsCollection = (ArrayList)typeof(ControlViewerForm).GetField("cameraDetailsCollection", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            for (int camera = 0; camera < 3; camera++)
+            {
+                cameraDetailsCollection.Add(new CameraDetails());
+                form.ViewBox[camera].Image = new Bitmap(32, 24);
+            }
+            form.RemoveCamera((CameraDetails)cameraDetailsCollection[0]);
+            Assert.Equal(4, form.NoOfViews);
+            Assert.NotNull(form.ViewBox[1].Image);
+            Assert.Null(form.ViewBox[2].Image);
         }
     }
 

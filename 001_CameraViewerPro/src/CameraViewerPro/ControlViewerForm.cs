@@ -85,6 +85,9 @@ namespace CameraViewerPro
 			int height = viewPanel.ClientSize.Height / side;
 			for(int view=0; view<36; view++)
 			{
+				//A view with no camera is blank
+				if(view >= cameraDetailsCollection.Count)
+					viewBox[view].Image = null;
 				if(view < noOfViews)
 				{
 					viewBox[view].Location = new Point((view % side) * width, (view / side) * height);
@@ -93,10 +96,7 @@ namespace CameraViewerPro
 					viewBox[view].Visible = true;
 				}
 				else
-				{
 					viewBox[view].Visible = false;
-					viewBox[view].Image = null;
-				}
 			}
 		}
 

@@ -83,8 +83,10 @@ namespace CameraViewerPro
 			this.loginLabel = (Label)Add(this, new Label(), "", 12, 228, 320);
 			this.loginLabel.Height = 36;
 			this.OK = (Button)Add(this, new Button(), "OK", 154, 272, 75);
+			this.OK.Height = 23;
 			this.OK.Click += new System.EventHandler(this.OK_Click);
 			this.Cancel = (Button)Add(this, new Button(), "Cancel", 235, 272, 75);
+			this.Cancel.Height = 23;
 			this.Cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.AcceptButton = this.OK;
 			this.CancelButton = this.Cancel;
