@@ -146,9 +146,9 @@ public class RecordingTests
 
         byte[] avi = File.ReadAllBytes(fileName);
         Assert.Equal(3, BitConverter.ToInt32(avi, 48));
-        Assert.Equal(100, BitConverter.ToInt32(avi, 128));	//strh scale
-        Assert.Equal(99, BitConverter.ToInt32(avi, 132));	//strh rate
-        Assert.Equal(1010101, BitConverter.ToInt32(avi, 32));	//avih microseconds per frame
+        Assert.Equal(100, BitConverter.ToInt32(avi, 128));  //strh scale
+        Assert.Equal(99, BitConverter.ToInt32(avi, 132));  //strh rate
+        Assert.Equal(1010101, BitConverter.ToInt32(avi, 32));  //avih microseconds per frame
         Directory.Delete(directory, true);
     }
 
